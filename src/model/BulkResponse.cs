@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace net.ralmero.rcsdk.model {
 
@@ -22,8 +23,8 @@ namespace net.ralmero.rcsdk.model {
         private int _errors = 0;
         public int errors { get => _errors; set => _errors = value; }
 
-        private String[] _items_error;
-        public string[] items_error { get => _items_error; set => _items_error = value; }
+        private List<String> _items_error;
+        public List<string> items_error { get => _items_error; set => _items_error = value; }
 
 
         /// <summary>

@@ -91,7 +91,7 @@ namespace net.ralmero.rcsdk.rest
             // onto the token here.
             authtoken.setSecretKey(apidata.secretKey);
 
-            if (!authtoken.getTokenApi().Equals(""))
+            if (!authtoken.getAccesstoken().Equals(""))
                 return true;
             //Nothing to do. No authtoken for this api-key
             return false;

@@ -58,7 +58,7 @@ namespace net.ralmero.rcsdk.rest
             restRequest.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
 
             // The code goes into the path unescaped, so codes with '/' or '?' change the URL.
-            RestRequest restApiSend = new RestRequest("categories/" + category.code, Method.GET);
+            RestRequest restApiSend = new RestRequest("categories/" + category.code, Method.PUT);
             restApiSend.AddHeader("api-token", tokenApi);
             restApiSend.RequestFormat = DataFormat.Json;
             restApiSend.AddBody(category);
