@@ -28,8 +28,7 @@ namespace net.ralmero.rcsdk.model {
 
 
         /// <summary>
-        /// items_error is dereferenced, so this throws when it is null; when set, an array's
-        /// ToString prints its type name, not its elements.
+        /// items_error prints as its items in brackets, or null when it is unset.
         /// </summary>
         public override string ToString() {
             return "BulkResponse{" +
@@ -38,7 +37,7 @@ namespace net.ralmero.rcsdk.model {
                     ", inserts=" + inserts +
                     ", updates=" + updates +
                     ", errors=" + errors +
-                    ", items_error=" + items_error.ToString() + "}";
+                    ", items_error=" + (items_error == null ? "null" : "[" + String.Join(", ", items_error) + "]") + "}";
         }
     }
 

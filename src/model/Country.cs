@@ -17,14 +17,13 @@ namespace net.ralmero.rcsdk.model {
         public List<State> states { get => _states; set => this._states = value; }
 
         /// <summary>
-        /// states is dereferenced, so this throws when states is null; List's ToString prints the
-        /// type name, not the states.
+        /// states prints as its states in brackets, or null when it is unset.
         /// </summary>
         public override string ToString() {
             return "Country{" +
                 "code='" + code + '\'' +
                 ", name='" + name + '\'' +
-                ", states=" + states.ToString() +
+                ", states=" + (states == null ? "null" : "[" + String.Join(", ", states) + "]") +
                 '}';
         }
     }

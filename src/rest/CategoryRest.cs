@@ -35,10 +35,10 @@ namespace net.ralmero.rcsdk.rest
             // Non-2xx statuses are returned in the result rather than thrown, so callers must
             // check status.
             g.status = (int)restRespSend.StatusCode;
-            // ResponseUri is null when no reply came, for example on a network failure, and this
-            // line then throws.
-            g.url = restRespSend.ResponseUri.AbsoluteUri;
-            g.message = restRespSend.StatusDescription;
+            // ResponseUri is null when no reply came, for example on a network failure; the url is
+            // then left null and the message carries the transport error.
+            g.url = restRespSend.ResponseUri?.AbsoluteUri;
+            g.message = restRespSend.StatusDescription ?? restRespSend.ErrorMessage;
 
             // Only on 500 is the body kept, since that is when it carries the error text.
             if(restRespSend.StatusCode==HttpStatusCode.InternalServerError)
@@ -68,8 +68,8 @@ namespace net.ralmero.rcsdk.rest
             GenericResponse g = new GenericResponse();
 
             g.status = (int)restRespSend.StatusCode;
-            g.url = restRespSend.ResponseUri.AbsoluteUri;
-            g.message = restRespSend.StatusDescription;
+            g.url = restRespSend.ResponseUri?.AbsoluteUri;
+            g.message = restRespSend.StatusDescription ?? restRespSend.ErrorMessage;
 
             if (restRespSend.StatusCode == HttpStatusCode.InternalServerError)
                 g.singleResponse = restRespSend.Data;
@@ -94,8 +94,8 @@ namespace net.ralmero.rcsdk.rest
             GenericResponse g = new GenericResponse();
 
             g.status = (int)restRespSend.StatusCode;
-            g.url = restRespSend.ResponseUri.AbsoluteUri;
-            g.message = restRespSend.StatusDescription;
+            g.url = restRespSend.ResponseUri?.AbsoluteUri;
+            g.message = restRespSend.StatusDescription ?? restRespSend.ErrorMessage;
 
             // On 200 the body holds the removed id; on 500 it holds the error.
             if (restRespSend.StatusCode == HttpStatusCode.InternalServerError || restRespSend.StatusCode == HttpStatusCode.OK)
@@ -127,8 +127,8 @@ namespace net.ralmero.rcsdk.rest
             GenericResponse g = new GenericResponse();
 
             g.status = (int)restRespSend.StatusCode;
-            g.url = restRespSend.ResponseUri.AbsoluteUri;
-            g.message = restRespSend.StatusDescription;
+            g.url = restRespSend.ResponseUri?.AbsoluteUri;
+            g.message = restRespSend.StatusDescription ?? restRespSend.ErrorMessage;
 
             // The per-item result is kept only on 200.
             if (restRespSend.StatusCode == HttpStatusCode.OK)
@@ -173,11 +173,11 @@ namespace net.ralmero.rcsdk.rest
             {
                 GenericResponse g = new GenericResponse();
                 g.status = (int)restRespSend.StatusCode;
-                g.url = restRespSend.ResponseUri.AbsoluteUri;
-                g.message = restRespSend.StatusDescription;
+                g.url = restRespSend.ResponseUri?.AbsoluteUri;
+                g.message = restRespSend.StatusDescription ?? restRespSend.ErrorMessage;
                 // Unlike the other calls, a failed listing throws, with URL, status code and
                 // server text in the message.
-                throw new Exception("URL: "+ restRespSend.ResponseUri.AbsoluteUri+"\nCODE: "+ (int)restRespSend.StatusCode+"\nSERVER: "+ restRespSend.StatusDescription);
+                throw new Exception("URL: "+ restRespSend.ResponseUri?.AbsoluteUri+"\nCODE: "+ (int)restRespSend.StatusCode+"\nSERVER: "+ (restRespSend.StatusDescription ?? restRespSend.ErrorMessage));
             }
         }
 

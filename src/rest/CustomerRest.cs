@@ -15,8 +15,8 @@ namespace net.ralmero.rcsdk.rest
     {
 
         /// <summary>
-        /// Posts one customer as JSON. Status, URL and status text are always filled in. The parsed
-        /// body is returned only when the server answers 500.
+        /// Posts one customer as JSON. Status and status text are always filled in, the URL when a
+        /// response came. The parsed body is returned only when the server answers 500.
         /// </summary>
         public GenericResponse add(Customer customer, String tokenApi, APIData apidata)
         {
@@ -30,11 +30,11 @@ namespace net.ralmero.rcsdk.rest
             request.AddBody(customer);
             IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
             GenericResponse gresponse = new GenericResponse();
-            // The numeric HTTP code goes in status, for example 201 or 500. Reading ResponseUri
-            // assumes a response URI came back.
+            // The numeric HTTP code goes in status, for example 201 or 500, or 0 when no response
+            // came back; the message then holds the transport error.
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             // On any code other than 500 the body is not parsed into singleResponse, so it stays
             // at the GenericResponse default.
             if (response.StatusCode == HttpStatusCode.InternalServerError)
@@ -59,8 +59,8 @@ namespace net.ralmero.rcsdk.rest
             IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
             GenericResponse gresponse = new GenericResponse();
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             if (response.StatusCode == HttpStatusCode.InternalServerError)
                 gresponse.singleResponse = response.Data;
             return gresponse;
@@ -81,8 +81,8 @@ namespace net.ralmero.rcsdk.rest
             IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
             GenericResponse gresponse = new GenericResponse();
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             if (response.StatusCode == HttpStatusCode.InternalServerError || response.StatusCode == HttpStatusCode.OK)
                 gresponse.singleResponse = response.Data;
             return gresponse;
@@ -105,8 +105,8 @@ namespace net.ralmero.rcsdk.rest
             IRestResponse<BulkResponse> response = client.Execute<BulkResponse>(request);
             GenericResponse gresponse = new GenericResponse();
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             if (response.StatusCode == HttpStatusCode.OK)
                 gresponse.bulkResponse = response.Data;
             return gresponse;
@@ -128,7 +128,7 @@ namespace net.ralmero.rcsdk.rest
 
             IRestResponse<List<Customer>> response = client.Execute<List<Customer>>(request);
             // Writes the requested path to the console on every call, whatever the outcome.
-            Console.WriteLine(response.ResponseUri.AbsolutePath);
+            Console.WriteLine(response.ResponseUri?.AbsolutePath);
             // Only a 200 returns data, and the list may be whatever the deserialiser produced from
             // the body. Any other code throws.
             if (response.StatusCode == HttpStatusCode.OK)
@@ -142,11 +142,11 @@ namespace net.ralmero.rcsdk.rest
                 // text.
                 GenericResponse gresponse = new GenericResponse();
                 gresponse.status = (Int32)response.StatusCode;
-                gresponse.url = response.ResponseUri.AbsoluteUri;
-                gresponse.message = response.StatusDescription;
+                gresponse.url = response.ResponseUri?.AbsoluteUri;
+                gresponse.message = response.StatusDescription ?? response.ErrorMessage;
                 // The message has three lines: the URL, the numeric code and the server's status
                 // text.
-                throw new Exception("URL: " + response.ResponseUri.AbsoluteUri + "\nCODE: " + (Int32)response.StatusCode + "\nSERVER: " + response.StatusDescription);
+                throw new Exception("URL: " + response.ResponseUri?.AbsoluteUri + "\nCODE: " + (Int32)response.StatusCode + "\nSERVER: " + (response.StatusDescription ?? response.ErrorMessage));
             }
         }
 

@@ -29,8 +29,8 @@ namespace net.ralmero.rcsdk.rest
             IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
             GenericResponse gresponse = new GenericResponse();
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             // Any other status, success included, leaves singleResponse at its default.
             if (response.StatusCode == HttpStatusCode.InternalServerError)
                 gresponse.singleResponse = response.Data;
@@ -54,8 +54,8 @@ namespace net.ralmero.rcsdk.rest
             IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
             GenericResponse gresponse = new GenericResponse();
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             if (response.StatusCode == HttpStatusCode.InternalServerError)
                 gresponse.singleResponse = response.Data;
             return gresponse;
@@ -76,8 +76,8 @@ namespace net.ralmero.rcsdk.rest
             IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
             GenericResponse gresponse = new GenericResponse();
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             if (response.StatusCode == HttpStatusCode.InternalServerError || response.StatusCode == HttpStatusCode.OK)
                 gresponse.singleResponse = response.Data;
             return gresponse;
@@ -100,8 +100,8 @@ namespace net.ralmero.rcsdk.rest
             IRestResponse<BulkResponse> response = client.Execute<BulkResponse>(request);
             GenericResponse gresponse = new GenericResponse();
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             if (response.StatusCode == HttpStatusCode.OK)
                 gresponse.bulkResponse = response.Data;
             return gresponse;
@@ -134,10 +134,10 @@ namespace net.ralmero.rcsdk.rest
                 // Filled but not returned. Only the exception message reaches the caller.
                 GenericResponse gresponse = new GenericResponse();
                 gresponse.status = (Int32)response.StatusCode;
-                gresponse.url = response.ResponseUri.AbsoluteUri;
-                gresponse.message = response.StatusDescription;
+                gresponse.url = response.ResponseUri?.AbsoluteUri;
+                gresponse.message = response.StatusDescription ?? response.ErrorMessage;
                 // The message holds the URL, the numeric status and the status text, one per line.
-                throw new Exception("URL: " + response.ResponseUri.AbsoluteUri + "\nCODE: " + (Int32)response.StatusCode + "\nSERVER: " + response.StatusDescription);
+                throw new Exception("URL: " + response.ResponseUri?.AbsoluteUri + "\nCODE: " + (Int32)response.StatusCode + "\nSERVER: " + (response.StatusDescription ?? response.ErrorMessage));
             }
         }
 

@@ -37,9 +37,9 @@ namespace net.ralmero.rcsdk.rest
             {
                 GenericResponse gresponse = new GenericResponse();
                 gresponse.status = (Int32)response.StatusCode;
-                gresponse.url = response.ResponseUri.AbsoluteUri;
-                gresponse.message = response.StatusDescription;
-                throw new Exception("URL: " + response.ResponseUri.AbsoluteUri + "\nCODE: " + (Int32)response.StatusCode + "\nSERVER: " + response.StatusDescription);
+                gresponse.url = response.ResponseUri?.AbsoluteUri;
+                gresponse.message = response.StatusDescription ?? response.ErrorMessage;
+                throw new Exception("URL: " + response.ResponseUri?.AbsoluteUri + "\nCODE: " + (Int32)response.StatusCode + "\nSERVER: " + (response.StatusDescription ?? response.ErrorMessage));
             }
         }
 
@@ -62,8 +62,8 @@ namespace net.ralmero.rcsdk.rest
             IRestResponse<BulkResponse> response = client.Execute<BulkResponse>(request);
             GenericResponse gresponse = new GenericResponse();
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             if (response.StatusCode == HttpStatusCode.OK)
             {
                 gresponse.bulkResponse = response.Data;

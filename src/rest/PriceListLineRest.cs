@@ -30,8 +30,8 @@ namespace net.ralmero.rcsdk.rest
             IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
             GenericResponse gresponse = new GenericResponse();
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             // Any other status leaves singleResponse at the GenericResponse default.
             if (response.StatusCode == HttpStatusCode.InternalServerError)
                 gresponse.singleResponse = response.Data;
@@ -55,8 +55,8 @@ namespace net.ralmero.rcsdk.rest
             IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
             GenericResponse gresponse = new GenericResponse();
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             if (response.StatusCode == HttpStatusCode.InternalServerError)
                 gresponse.singleResponse = response.Data;
             return gresponse;
@@ -76,8 +76,8 @@ namespace net.ralmero.rcsdk.rest
             IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
             GenericResponse gresponse = new GenericResponse();
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             if (response.StatusCode == HttpStatusCode.InternalServerError || response.StatusCode == HttpStatusCode.OK)
                 gresponse.singleResponse = response.Data;
             return gresponse;
@@ -100,8 +100,8 @@ namespace net.ralmero.rcsdk.rest
             IRestResponse<BulkResponse> response = client.Execute<BulkResponse>(request);
             GenericResponse gresponse = new GenericResponse();
             gresponse.status = (Int32)response.StatusCode;
-            gresponse.url = response.ResponseUri.AbsoluteUri;
-            gresponse.message = response.StatusDescription;
+            gresponse.url = response.ResponseUri?.AbsoluteUri;
+            gresponse.message = response.StatusDescription ?? response.ErrorMessage;
             if (response.StatusCode == HttpStatusCode.OK)
                 gresponse.bulkResponse = response.Data;
             return gresponse;
@@ -133,11 +133,11 @@ namespace net.ralmero.rcsdk.rest
                 // Built but never returned. The exception message is all the caller sees.
                 GenericResponse gresponse = new GenericResponse();
                 gresponse.status = (Int32)response.StatusCode;
-                gresponse.url = response.ResponseUri.AbsoluteUri;
-                gresponse.message = response.StatusDescription;
+                gresponse.url = response.ResponseUri?.AbsoluteUri;
+                gresponse.message = response.StatusDescription ?? response.ErrorMessage;
                 // Three-line message: the URL, the numeric status code and the server's status
                 // text.
-                throw new Exception("URL: " + response.ResponseUri.AbsoluteUri + "\nCODE: " + (Int32)response.StatusCode + "\nSERVER: " + response.StatusDescription);
+                throw new Exception("URL: " + response.ResponseUri?.AbsoluteUri + "\nCODE: " + (Int32)response.StatusCode + "\nSERVER: " + (response.StatusDescription ?? response.ErrorMessage));
             }
         }
 

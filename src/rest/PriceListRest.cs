@@ -24,14 +24,14 @@ namespace net.ralmero.rcsdk.rest{
             request.RequestFormat = DataFormat.Json;
             request.AddBody(pricelist);
             // Execute reports transport failures on the response rather than throwing; ResponseUri
-            // may then be unset, which the AbsoluteUri read below relies on not happening.
+            // is then unset, so url stays null and the message holds the error.
             IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
 
             
             GenericResponse ret = new GenericResponse();
              ret.status  = (int)response.StatusCode;
-             ret.url  = response.ResponseUri.AbsoluteUri ;
-             ret.message = response.StatusDescription;
+             ret.url  = response.ResponseUri?.AbsoluteUri ;
+             ret.message = response.StatusDescription ?? response.ErrorMessage;
             
            
 
@@ -64,8 +64,8 @@ namespace net.ralmero.rcsdk.rest{
             IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
             GenericResponse ret = new GenericResponse();
              ret.status  = (int)response.StatusCode;
-             ret.url  = response.ResponseUri.AbsoluteUri ;
-             ret.message = response.StatusDescription;
+             ret.url  = response.ResponseUri?.AbsoluteUri ;
+             ret.message = response.StatusDescription ?? response.ErrorMessage;
              if(response.StatusCode == HttpStatusCode.InternalServerError)
                 ret.singleResponse  = response.Data;
             
@@ -88,8 +88,8 @@ namespace net.ralmero.rcsdk.rest{
         
             GenericResponse ret = new GenericResponse();
                 ret.status  = (int)response.StatusCode;
-                ret.url  = response.ResponseUri.AbsoluteUri ;
-                ret.message = response.StatusDescription;
+                ret.url  = response.ResponseUri?.AbsoluteUri ;
+                ret.message = response.StatusDescription ?? response.ErrorMessage;
             
             // Unlike add and update, a delete keeps the parsed body on 200 as well as on 500.
             if(response.StatusCode == HttpStatusCode.InternalServerError || response.StatusCode == HttpStatusCode.OK)
@@ -116,8 +116,8 @@ namespace net.ralmero.rcsdk.rest{
             
             GenericResponse ret = new GenericResponse();
              ret.status  = (int)response.StatusCode;
-             ret.url  = response.ResponseUri.AbsoluteUri ;
-             ret.message = response.StatusDescription;
+             ret.url  = response.ResponseUri?.AbsoluteUri ;
+             ret.message = response.StatusDescription ?? response.ErrorMessage;
 
             // Only a 200 fills bulkResponse; any other status leaves it unset, so no per-record
             // detail is available on failure.
@@ -153,13 +153,13 @@ namespace net.ralmero.rcsdk.rest{
                     // carries the same data.
                     GenericResponse ex = new GenericResponse();
                     ex.status  = (int)response.StatusCode;
-                    ex.url  = response.ResponseUri.AbsoluteUri ;
-                    ex.message = response.StatusDescription;
+                    ex.url  = response.ResponseUri?.AbsoluteUri ;
+                    ex.message = response.StatusDescription ?? response.ErrorMessage;
 
                  
                  // Any status other than 200 throws, so callers reading pages must catch it; the
                  // message holds the URL, numeric code and server description on separate lines.
-                 throw(new Exception("URL: " + response.ResponseUri.AbsoluteUri   + "\nCODE: " + (int)response.StatusCode   + "\nSERVER: " + response.StatusDescription));
+                 throw(new Exception("URL: " + response.ResponseUri?.AbsoluteUri   + "\nCODE: " + (int)response.StatusCode   + "\nSERVER: " + (response.StatusDescription ?? response.ErrorMessage)));
             }
         }
         

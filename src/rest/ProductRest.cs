@@ -27,8 +27,8 @@ namespace net.ralmero.rcsdk.rest{
 
             GenericResponse ret = new GenericResponse();
              ret.status  = (int)response.StatusCode;
-             ret.url  = response.ResponseUri.AbsoluteUri ;
-             ret.message = response.StatusDescription;
+             ret.url  = response.ResponseUri?.AbsoluteUri ;
+             ret.message = response.StatusDescription ?? response.ErrorMessage;
 
             
 
@@ -62,8 +62,8 @@ namespace net.ralmero.rcsdk.rest{
             
             GenericResponse ret = new GenericResponse();
             ret.status  = (int)response.StatusCode;
-             ret.url  = response.ResponseUri.AbsoluteUri ;
-             ret.message = response.StatusDescription;
+             ret.url  = response.ResponseUri?.AbsoluteUri ;
+             ret.message = response.StatusDescription ?? response.ErrorMessage;
 
              // Only a 500 keeps the parsed body; other statuses are reported through status and
              // message alone.
@@ -87,8 +87,8 @@ namespace net.ralmero.rcsdk.rest{
           
             GenericResponse ret = new GenericResponse();
                 ret.status  = (int)response.StatusCode;
-                ret.url  = response.ResponseUri.AbsoluteUri ;
-                ret.message = response.StatusDescription;
+                ret.url  = response.ResponseUri?.AbsoluteUri ;
+                ret.message = response.StatusDescription ?? response.ErrorMessage;
 
             // A delete keeps the parsed body on 200 or 500, unlike add and update.
             if(response.StatusCode == HttpStatusCode.InternalServerError || response.StatusCode == HttpStatusCode.OK)
@@ -115,8 +115,8 @@ namespace net.ralmero.rcsdk.rest{
             
             GenericResponse ret = new GenericResponse();
               ret.status  = (int)response.StatusCode;
-             ret.url  = response.ResponseUri.AbsoluteUri ;
-             ret.message = response.StatusDescription;
+             ret.url  = response.ResponseUri?.AbsoluteUri ;
+             ret.message = response.StatusDescription ?? response.ErrorMessage;
 
             // bulkResponse is filled only on 200; other statuses leave it unset.
             if(response.StatusCode == HttpStatusCode.OK)
@@ -151,12 +151,12 @@ namespace net.ralmero.rcsdk.rest{
 
                 GenericResponse ex = new GenericResponse();
                     ex.status  = (int)response.StatusCode;
-                    ex.url  = response.ResponseUri.AbsoluteUri ;
-                    ex.message = response.StatusDescription;
+                    ex.url  = response.ResponseUri?.AbsoluteUri ;
+                    ex.message = response.StatusDescription ?? response.ErrorMessage;
 
                 // Any status other than 200 throws a plain Exception with URL, code and server
                 // text, so callers must catch it.
-                throw(new Exception("URL: " + response.ResponseUri.AbsoluteUri   + "\nCODE: " + (int)response.StatusCode   + "\nSERVER: " + response.StatusDescription));
+                throw(new Exception("URL: " + response.ResponseUri?.AbsoluteUri   + "\nCODE: " + (int)response.StatusCode   + "\nSERVER: " + (response.StatusDescription ?? response.ErrorMessage)));
                 
             }
         }

@@ -32,10 +32,10 @@ namespace net.ralmero.rcsdk.rest
 
             GenericResponse genericResponse = new GenericResponse();
             genericResponse.status = (int)response.StatusCode;
-            // ResponseUri can be null when no response was received, so this line can throw even
-            // though the status is not checked first.
-            genericResponse.url = response.ResponseUri.AbsoluteUri;
-            genericResponse.message = response.StatusDescription;
+            // ResponseUri is null when no response was received; url then stays null and the
+            // message holds the transport error.
+            genericResponse.url = response.ResponseUri?.AbsoluteUri;
+            genericResponse.message = response.StatusDescription ?? response.ErrorMessage;
 
             if (response.StatusCode == HttpStatusCode.OK)
                 genericResponse.bulkResponse = response.Data;
@@ -71,9 +71,9 @@ namespace net.ralmero.rcsdk.rest
                 // the caller only through the exception text.
                 GenericResponse genericResponse = new GenericResponse();
                 genericResponse.status = (int)response.StatusCode;
-                genericResponse.url = response.ResponseUri.AbsoluteUri;
-                genericResponse.message = response.StatusDescription;
-                throw (new Exception("URL: " + response.ResponseUri.AbsoluteUri + "\nCODE: " + (int)response.StatusCode + "\nSERVER: " + response.StatusDescription));
+                genericResponse.url = response.ResponseUri?.AbsoluteUri;
+                genericResponse.message = response.StatusDescription ?? response.ErrorMessage;
+                throw (new Exception("URL: " + response.ResponseUri?.AbsoluteUri + "\nCODE: " + (int)response.StatusCode + "\nSERVER: " + (response.StatusDescription ?? response.ErrorMessage)));
             }
 
 

@@ -2,6 +2,8 @@ using net.ralmero.rcsdk.model;
 using net.ralmero.rcsdk.rest;
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using Xunit;
 
 namespace net.ralmero.rcsdk.tests
@@ -36,6 +38,7 @@ namespace net.ralmero.rcsdk.tests
             BulkResponse bulk = upload(new List<T> { make(typeof(T).Name + "-2", "new"), make(key, "uploaded"), make(null, "no key") }).bulkResponse;
             Assert.Equal((3, 1, 1, 1), (bulk.total, bulk.inserts, bulk.updates, bulk.errors));
             Assert.Equal(new List<string> { "2" }, bulk.items_error);
+            Assert.EndsWith("items_error=[2]}", bulk.ToString());
             Assert.Equal("uploaded", textOf(Assert.Single(getKey())));
 
             Assert.Equal(200, remove(key).status);
@@ -96,6 +99,12 @@ namespace net.ralmero.rcsdk.tests
         }
 
         [Fact]
+        public void BulkResponseWithoutFailingItemsPrints()
+        {
+            Assert.EndsWith("items_error=null}", new BulkResponse().ToString());
+        }
+
+        [Fact]
         public void AddingAnExistingKeyGives500WithTheError()
         {
             api.addCategory(new Category("DUP", "first"));
@@ -109,6 +118,31 @@ namespace net.ralmero.rcsdk.tests
         {
             api.getAPIData().password = "wrong";
             Assert.Contains("CODE: 401", Assert.Throws<Exception>(() => api.getProducts(null, 0, 10)).Message);
+        }
+
+        [Fact]
+        public void UnreachableServerGivesStatusZeroAndTheTransportError()
+        {
+            TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            api.getAPIData().url = "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+
+            foreach (Func<GenericResponse> send in new Func<GenericResponse>[] {
+                () => api.addCustomer(new Customer { code = "X" }), () => api.updateCategory(new Category("X", "x")),
+                () => api.removeManufacturer("X"), () => api.uploadProducts(new List<Product>()),
+                () => api.addPriceList(new PriceList()), () => api.updatePriceListLine(new PriceListLine()),
+                () => api.uploadStock(new List<Stock>()), () => api.updateOrdersStatus(new List<OrderStatus>()) })
+            {
+                GenericResponse response = send();
+                Assert.Equal(0, response.status);
+                Assert.False(string.IsNullOrEmpty(response.message));
+            }
+            foreach (Action get in new Action[] {
+                () => api.getCustomers(null, 0, 1), () => api.getCategories(null, 0, 1), () => api.getManufacturers(null, 0, 1),
+                () => api.getProducts(null, 0, 1), () => api.getPriceLists(null, 0, 1), () => api.getPriceListLines(null, 0, 1),
+                () => api.getStock(null, 0, 1), () => api.getOrders(null, 0, 1) })
+                Assert.DoesNotMatch("SERVER: $", Assert.Throws<Exception>(get).Message);
         }
 
         [Fact]
