@@ -67,18 +67,18 @@ namespace net.ralmero.rcsdk.rest
             }
 
             //Create the Rest API RestClient and set the HTTP Basic Auth with username and password...
-            RestClient request = new RestClient(apidata.url);
+            RestClient client = new RestClient(apidata.url);
             // Basic credentials go with the api-key header; the service reads both.
-            request.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
+            client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
 
             //We need to get an authtoken so we need to send the API key.
-            var requestRest = new RestRequest("authtoken", Method.GET);
+            var request = new RestRequest("authtoken", Method.GET);
 
-            requestRest.AddHeader("Content-Type", "application/json; charset=utf-8"); //Add this to any request
-            requestRest.AddHeader("api-key", apidata.apikey); //Add this to any request
+            request.AddHeader("Content-Type", "application/json; charset=utf-8"); //Add this to any request
+            request.AddHeader("api-key", apidata.apikey); //Add this to any request
 
             // execute the request return a Authtoken object using the API Json
-            IRestResponse<Authtoken> response = request.Execute<Authtoken>(requestRest);
+            IRestResponse<Authtoken> response = client.Execute<Authtoken>(request);
 
             if (response.StatusCode != HttpStatusCode.OK)
             {

@@ -19,30 +19,30 @@ namespace net.ralmero.rcsdk.rest
         public GenericResponse add(Category category, string tokenApi, APIData apidata)
         {
             string endpoint = apidata.url + '/' + apidata.apiVersion;
-            RestClient restRequest = new RestClient(endpoint);
-            restRequest.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
+            RestClient client = new RestClient(endpoint);
+            client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
 
-            RestRequest restApiSend = new RestRequest("categories", Method.POST);
-            restApiSend.AddHeader("api-token", tokenApi);
-            restApiSend.RequestFormat = DataFormat.Json;
-            restApiSend.AddBody(category);
+            RestRequest request = new RestRequest("categories", Method.POST);
+            request.AddHeader("api-token", tokenApi);
+            request.RequestFormat = DataFormat.Json;
+            request.AddBody(category);
 
 
-            IRestResponse<SingleResponse> restRespSend = restRequest.Execute<SingleResponse>(restApiSend);
+            IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
             
             GenericResponse g = new GenericResponse();
 
             // Non-2xx statuses are returned in the result rather than thrown, so callers must
             // check status.
-            g.status = (int)restRespSend.StatusCode;
+            g.status = (int)response.StatusCode;
             // ResponseUri is null when no reply came, for example on a network failure; the url is
             // then left null and the message carries the transport error.
-            g.url = restRespSend.ResponseUri?.AbsoluteUri;
-            g.message = restRespSend.StatusDescription ?? restRespSend.ErrorMessage;
+            g.url = response.ResponseUri?.AbsoluteUri;
+            g.message = response.StatusDescription ?? response.ErrorMessage;
 
             // Only on 500 is the body kept, since that is when it carries the error text.
-            if(restRespSend.StatusCode==HttpStatusCode.InternalServerError)
-                g.singleResponse = restRespSend.Data;
+            if(response.StatusCode==HttpStatusCode.InternalServerError)
+                g.singleResponse = response.Data;
 
             return g;
         }
@@ -54,25 +54,25 @@ namespace net.ralmero.rcsdk.rest
         public GenericResponse update(Category category, string tokenApi, APIData apidata)
         {
             string endpoint = apidata.url + '/' + apidata.apiVersion;
-            RestClient restRequest = new RestClient(endpoint);
-            restRequest.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
+            RestClient client = new RestClient(endpoint);
+            client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
 
             // The code goes into the path unescaped, so codes with '/' or '?' change the URL.
-            RestRequest restApiSend = new RestRequest("categories/" + category.code, Method.PUT);
-            restApiSend.AddHeader("api-token", tokenApi);
-            restApiSend.RequestFormat = DataFormat.Json;
-            restApiSend.AddBody(category);
+            RestRequest request = new RestRequest("categories/" + category.code, Method.PUT);
+            request.AddHeader("api-token", tokenApi);
+            request.RequestFormat = DataFormat.Json;
+            request.AddBody(category);
 
-            IRestResponse<SingleResponse> restRespSend = restRequest.Execute<SingleResponse>(restApiSend);
+            IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
 
             GenericResponse g = new GenericResponse();
 
-            g.status = (int)restRespSend.StatusCode;
-            g.url = restRespSend.ResponseUri?.AbsoluteUri;
-            g.message = restRespSend.StatusDescription ?? restRespSend.ErrorMessage;
+            g.status = (int)response.StatusCode;
+            g.url = response.ResponseUri?.AbsoluteUri;
+            g.message = response.StatusDescription ?? response.ErrorMessage;
 
-            if (restRespSend.StatusCode == HttpStatusCode.InternalServerError)
-                g.singleResponse = restRespSend.Data;
+            if (response.StatusCode == HttpStatusCode.InternalServerError)
+                g.singleResponse = response.Data;
 
             return g;
         }
@@ -83,23 +83,23 @@ namespace net.ralmero.rcsdk.rest
         public GenericResponse remove(string code, string tokenApi, APIData apidata)
         {
             string endpoint = apidata.url + '/' + apidata.apiVersion;
-            RestClient restRequest = new RestClient(endpoint);
-            restRequest.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
+            RestClient client = new RestClient(endpoint);
+            client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
 
-            RestRequest restApiSend = new RestRequest("categories/" + code, Method.DELETE);
-            restApiSend.AddHeader("api-token", tokenApi);
+            RestRequest request = new RestRequest("categories/" + code, Method.DELETE);
+            request.AddHeader("api-token", tokenApi);
             
-            IRestResponse<SingleResponse> restRespSend = restRequest.Execute<SingleResponse>(restApiSend);
+            IRestResponse<SingleResponse> response = client.Execute<SingleResponse>(request);
 
             GenericResponse g = new GenericResponse();
 
-            g.status = (int)restRespSend.StatusCode;
-            g.url = restRespSend.ResponseUri?.AbsoluteUri;
-            g.message = restRespSend.StatusDescription ?? restRespSend.ErrorMessage;
+            g.status = (int)response.StatusCode;
+            g.url = response.ResponseUri?.AbsoluteUri;
+            g.message = response.StatusDescription ?? response.ErrorMessage;
 
             // On 200 the body holds the removed id; on 500 it holds the error.
-            if (restRespSend.StatusCode == HttpStatusCode.InternalServerError || restRespSend.StatusCode == HttpStatusCode.OK)
-                g.singleResponse = restRespSend.Data;
+            if (response.StatusCode == HttpStatusCode.InternalServerError || response.StatusCode == HttpStatusCode.OK)
+                g.singleResponse = response.Data;
 
             return g;
         }
@@ -112,28 +112,28 @@ namespace net.ralmero.rcsdk.rest
         public GenericResponse bulkInsert(List<Category> categories, string tokenApi, APIData apidata)
         {
             string endpoint = apidata.url + '/' + apidata.apiVersion;
-            RestClient restRequest = new RestClient(endpoint);
-            restRequest.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
+            RestClient client = new RestClient(endpoint);
+            client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
 
-            RestRequest restApiSend = new RestRequest("categories/bulk", Method.POST);
-            restApiSend.AddHeader("api-token", tokenApi);
-            restApiSend.RequestFormat = DataFormat.Json;
+            RestRequest request = new RestRequest("categories/bulk", Method.POST);
+            request.AddHeader("api-token", tokenApi);
+            request.RequestFormat = DataFormat.Json;
             // Wrapped so the body is an object with the list under one key, as the bulk endpoint
             // expects.
-            restApiSend.AddBody(new CategoryList(categories));
+            request.AddBody(new CategoryList(categories));
 
-            IRestResponse<BulkResponse> restRespSend = restRequest.Execute<BulkResponse>(restApiSend);
+            IRestResponse<BulkResponse> response = client.Execute<BulkResponse>(request);
 
             GenericResponse g = new GenericResponse();
 
-            g.status = (int)restRespSend.StatusCode;
-            g.url = restRespSend.ResponseUri?.AbsoluteUri;
-            g.message = restRespSend.StatusDescription ?? restRespSend.ErrorMessage;
+            g.status = (int)response.StatusCode;
+            g.url = response.ResponseUri?.AbsoluteUri;
+            g.message = response.StatusDescription ?? response.ErrorMessage;
 
             // The per-item result is kept only on 200.
-            if (restRespSend.StatusCode == HttpStatusCode.OK)
+            if (response.StatusCode == HttpStatusCode.OK)
             {
-                g.bulkResponse = restRespSend.Data;
+                g.bulkResponse = response.Data;
             }
 
             return g;
@@ -153,31 +153,30 @@ namespace net.ralmero.rcsdk.rest
         public List<Category> get(string queryParam, string tokenApi, APIData apidata, int skip, int take)
         {
             string endpoint = apidata.url + '/' + apidata.apiVersion;
-            RestClient restRequest = new RestClient(endpoint);
-            restRequest.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
+            RestClient client = new RestClient(endpoint);
+            client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
 
             // skip and take page through results, for example skip=20, take=10 gives items 21 to
             // 30; queryParam is added as is and must start with '&'.
-            RestRequest restApiSend = new RestRequest("categories?skip="+skip+"&limit="+take+queryParam, Method.GET);
-            restApiSend.AddHeader("api-token", tokenApi);
+            RestRequest request = new RestRequest("categories?skip="+skip+"&limit="+take+queryParam, Method.GET);
+            request.AddHeader("api-token", tokenApi);
             
-            IRestResponse<List<Category>> restRespSend = restRequest.Execute<List<Category>>(restApiSend);
+            IRestResponse<List<Category>> response = client.Execute<List<Category>>(request);
 
-            if (restRespSend.StatusCode == HttpStatusCode.OK)
+            if (response.StatusCode == HttpStatusCode.OK)
             {
-                List<Category> lCategory = restRespSend.Data;
-                return lCategory;
+                return response.Data;
                 
             }
             else
             {
                 GenericResponse g = new GenericResponse();
-                g.status = (int)restRespSend.StatusCode;
-                g.url = restRespSend.ResponseUri?.AbsoluteUri;
-                g.message = restRespSend.StatusDescription ?? restRespSend.ErrorMessage;
+                g.status = (int)response.StatusCode;
+                g.url = response.ResponseUri?.AbsoluteUri;
+                g.message = response.StatusDescription ?? response.ErrorMessage;
                 // Unlike the other calls, a failed listing throws, with URL, status code and
                 // server text in the message.
-                throw new Exception("URL: "+ restRespSend.ResponseUri?.AbsoluteUri+"\nCODE: "+ (int)restRespSend.StatusCode+"\nSERVER: "+ (restRespSend.StatusDescription ?? restRespSend.ErrorMessage));
+                throw new Exception("URL: "+ response.ResponseUri?.AbsoluteUri+"\nCODE: "+ (int)response.StatusCode+"\nSERVER: "+ (response.StatusDescription ?? response.ErrorMessage));
             }
         }
 

@@ -133,8 +133,7 @@ namespace net.ralmero.rcsdk.rest
             // the body. Any other code throws.
             if (response.StatusCode == HttpStatusCode.OK)
             {
-                List<Customer> list = response.Data;
-                return list;
+                return response.Data;
             }
             else
             {

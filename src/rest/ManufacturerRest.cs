@@ -126,8 +126,7 @@ namespace net.ralmero.rcsdk.rest
             // returning.
             if (response.StatusCode == HttpStatusCode.OK)
             {
-                List<Manufacturer> list = response.Data;
-                return list;
+                return response.Data;
             }
             else
             {

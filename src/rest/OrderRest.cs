@@ -30,8 +30,7 @@ namespace net.ralmero.rcsdk.rest
             // Any status other than 200 throws, with URL, code and status text in the message.
             if (response.StatusCode == HttpStatusCode.OK)
             {
-                List<Order> list = response.Data;
-                return list;
+                return response.Data;
             }
             else
             {

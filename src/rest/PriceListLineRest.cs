@@ -125,8 +125,7 @@ namespace net.ralmero.rcsdk.rest
             // Only a 200 returns the parsed list. Other codes throw.
             if (response.StatusCode == HttpStatusCode.OK)
             {
-                List<PriceListLine> list = response.Data;
-                return list;
+                return response.Data;
             }
             else
             {

@@ -14,7 +14,7 @@ namespace net.ralmero.rcsdk.rest{
 
        public GenericResponse add(PriceList pricelist,String tokenApi, APIData apidata){
             
-            String uri = apidata.url + "" + "/" + apidata.apiVersion;
+            String uri = apidata.url + "/" + apidata.apiVersion;
             
             var client = new RestClient(uri);
             client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
@@ -49,7 +49,7 @@ namespace net.ralmero.rcsdk.rest{
 
          public GenericResponse update(PriceList pricelist,String tokenApi, APIData apidata){
             
-            String uri = apidata.url + "" + "/" + apidata.apiVersion;
+            String uri = apidata.url + "/" + apidata.apiVersion;
             
             var client = new RestClient(uri);
             client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
@@ -74,7 +74,7 @@ namespace net.ralmero.rcsdk.rest{
 
         public GenericResponse remove(String code, String tokenApi, APIData apidata){
             
-            String uri = apidata.url + "" + "/" + apidata.apiVersion;
+            String uri = apidata.url + "/" + apidata.apiVersion;
             
             var client = new RestClient(uri);
             client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
@@ -100,7 +100,7 @@ namespace net.ralmero.rcsdk.rest{
 
     public GenericResponse bulkInsert(List<PriceList> pricelists,String tokenApi, APIData apidata){
         
-        String uri = apidata.url + "" + "/" + apidata.apiVersion;
+        String uri = apidata.url + "/" + apidata.apiVersion;
             
             var client = new RestClient(uri);
             client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
@@ -132,7 +132,7 @@ namespace net.ralmero.rcsdk.rest{
         /// of 20; queryParam is appended as is and must begin with "&amp;" to form extra filters.
         /// </summary>
         public List<PriceList> get(String queryParam , String tokenApi, APIData apidata, int skip , int take){
-            String uri = apidata.url + "" + "/" + apidata.apiVersion;
+            String uri = apidata.url + "/" + apidata.apiVersion;
             var client = new RestClient(uri);
             client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
             var request = new RestRequest("pricelist?skip=" + skip + "&limit=" + take +  queryParam, Method.GET);
@@ -142,8 +142,7 @@ namespace net.ralmero.rcsdk.rest{
             
             if(response.StatusCode == HttpStatusCode.OK){
                 
-                List<PriceList> pricelists = response.Data;
-                return pricelists;
+                return response.Data;
             }
 
             else 
@@ -151,10 +150,10 @@ namespace net.ralmero.rcsdk.rest{
 
                     // This GenericResponse is filled but not used; the exception message below
                     // carries the same data.
-                    GenericResponse ex = new GenericResponse();
-                    ex.status  = (int)response.StatusCode;
-                    ex.url  = response.ResponseUri?.AbsoluteUri ;
-                    ex.message = response.StatusDescription ?? response.ErrorMessage;
+                    GenericResponse ret = new GenericResponse();
+                    ret.status  = (int)response.StatusCode;
+                    ret.url  = response.ResponseUri?.AbsoluteUri ;
+                    ret.message = response.StatusDescription ?? response.ErrorMessage;
 
                  
                  // Any status other than 200 throws, so callers reading pages must catch it; the

@@ -14,7 +14,7 @@ namespace net.ralmero.rcsdk.rest{
 
        public GenericResponse add(Product product,String tokenApi, APIData apidata){
             
-            String uri = apidata.url + "" + "/" + apidata.apiVersion;
+            String uri = apidata.url + "/" + apidata.apiVersion;
             
             var client = new RestClient(uri);
             client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
@@ -44,7 +44,7 @@ namespace net.ralmero.rcsdk.rest{
 
          public GenericResponse update(Product product,String tokenApi, APIData apidata){
             
-            String uri = apidata.url + "" + "/" + apidata.apiVersion;
+            String uri = apidata.url + "/" + apidata.apiVersion;
             
             var client = new RestClient(uri);
             
@@ -75,7 +75,7 @@ namespace net.ralmero.rcsdk.rest{
 
         public GenericResponse remove(String code, String tokenApi, APIData apidata){
             
-            String uri = apidata.url + "" + "/" + apidata.apiVersion;
+            String uri = apidata.url + "/" + apidata.apiVersion;
             var client = new RestClient(uri);
             client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
             
@@ -99,7 +99,7 @@ namespace net.ralmero.rcsdk.rest{
 
     public GenericResponse bulkInsert(List<Product> products,String tokenApi, APIData apidata){
         
-        String uri = apidata.url + "" + "/" + apidata.apiVersion;
+        String uri = apidata.url + "/" + apidata.apiVersion;
             
             var client = new RestClient(uri);
             client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
@@ -130,7 +130,7 @@ namespace net.ralmero.rcsdk.rest{
         /// queryParam is appended unchanged and should start with "&amp;".
         /// </summary>
         public List<Product> get(String queryParam , String tokenApi, APIData apidata , int skip , int take){
-            String uri = apidata.url + "" + "/" + apidata.apiVersion;
+            String uri = apidata.url + "/" + apidata.apiVersion;
             var client = new RestClient(uri);
             client.Authenticator = new HttpBasicAuthenticator(apidata.username, apidata.password);
             var request = new RestRequest("products?skip="+ skip + "&limit=" + take + queryParam, Method.GET);
@@ -140,19 +140,16 @@ namespace net.ralmero.rcsdk.rest{
             
             if(response.StatusCode == HttpStatusCode.OK){
                 
-                List<Product> ret = response.Data;
-                 
-
-                return ret;
+                return response.Data;
             }
 
             else 
             {
 
-                GenericResponse ex = new GenericResponse();
-                    ex.status  = (int)response.StatusCode;
-                    ex.url  = response.ResponseUri?.AbsoluteUri ;
-                    ex.message = response.StatusDescription ?? response.ErrorMessage;
+                GenericResponse ret = new GenericResponse();
+                    ret.status  = (int)response.StatusCode;
+                    ret.url  = response.ResponseUri?.AbsoluteUri ;
+                    ret.message = response.StatusDescription ?? response.ErrorMessage;
 
                 // Any status other than 200 throws a plain Exception with URL, code and server
                 // text, so callers must catch it.
