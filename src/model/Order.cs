@@ -11,15 +11,15 @@ namespace net.ralmero.rcsdk.model
         private string _uniqueCode;
         private int _internalCode;
         private string _internalCodePre;
-        private string _docCode;
-        private string _oReference;
+        private string _code;
+        private string _reference;
         private Customer _customerInfo;
         private string _customerCode;
         private string _customerName;
-        private string _payMethodName;
+        private string _paymentMethod;
         private OrderRep _repInfo;
         private string _currency;
-        private string _currencysymbol;
+        private string _currencySymbol;
         /// <summary>
         /// currency_value and round are double while the amounts are decimal; mixing them in
         /// arithmetic needs an explicit conversion.
@@ -27,7 +27,7 @@ namespace net.ralmero.rcsdk.model
         private double _currencyValue;
         private string _comments;
         private string _deliveryDate;
-        private short _orderType;
+        private short _type;
         private double _round;
         private decimal _discount;
         private decimal _total;
@@ -62,19 +62,16 @@ namespace net.ralmero.rcsdk.model
             private set { _internalCodePre = value; }
         }
 
-        /// <summary>
-        /// The code property is backed by _docCode; its JSON name is code, not the field name.
-        /// </summary>
         public string code
         {
-            get { return _docCode; }
-            private set { _docCode = value; }
+            get { return _code; }
+            private set { _code = value; }
         }
 
         public string reference
         {
-            get { return _oReference; }
-            private set { _oReference = value; }
+            get { return _reference; }
+            private set { _reference = value; }
         }
 
         /// <summary>
@@ -101,8 +98,8 @@ namespace net.ralmero.rcsdk.model
 
         public string payment_method
         {
-            get { return _payMethodName; }
-            private set { _payMethodName = value; }
+            get { return _paymentMethod; }
+            private set { _paymentMethod = value; }
         }
 
         public OrderRep rep_info
@@ -119,8 +116,8 @@ namespace net.ralmero.rcsdk.model
 
         public string currency_symbol
         {
-            get { return _currencysymbol; }
-            private set { _currencysymbol = value; }
+            get { return _currencySymbol; }
+            private set { _currencySymbol = value; }
         }
 
         public double currency_value
@@ -146,8 +143,8 @@ namespace net.ralmero.rcsdk.model
         /// </summary>
         public short type
         {
-            get { return _orderType; }
-            private set { _orderType = value; }
+            get { return _type; }
+            private set { _type = value; }
         }
 
         public double round

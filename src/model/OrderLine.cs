@@ -10,7 +10,7 @@ namespace net.ralmero.rcsdk.model
         private string _relatedLine;
         private string _description;
         private string _manufacturerName;
-        private string _fammilyName;
+        private string _categoryName;
         private decimal _units;
         private long _sortOrder;
         private decimal _servedUnits;
@@ -64,14 +64,10 @@ namespace net.ralmero.rcsdk.model
             private set { _manufacturerName = value; }
         }
 
-        /// <summary>
-        /// Exposed as category_name while the backing field uses a different name; the public name
-        /// is the one exchanged.
-        /// </summary>
         public string category_name
         {
-            get { return _fammilyName; }
-            private set { _fammilyName = value; }
+            get { return _categoryName; }
+            private set { _categoryName = value; }
         }
 
         /// <summary>
